@@ -124,6 +124,7 @@ public class KitesSelection : MonoBehaviour
         // check in Update back to waiting.
         nextButtonindian=1;
         IndianKites[0].SetActive(true);
+        PlayerPrefs.SetInt("IndianKites", 1);
 
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();
         GameObject.Find("Spiral").GetComponent<ParticleSystem>().Play();
@@ -142,6 +143,7 @@ public class KitesSelection : MonoBehaviour
         }
         GameManager.Instance.next = 1;
         IndianKites[1].SetActive(true);
+        PlayerPrefs.SetInt("IndianKites", 2);
         glowindian.SetActive(true);
         nextButtonindian = 1;
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -158,6 +160,7 @@ public class KitesSelection : MonoBehaviour
         }
         GameManager.Instance.next = 1;
         IndianKites[2].SetActive(true);
+        PlayerPrefs.SetInt("IndianKites", 3);
         glowindian.SetActive(true);
         nextButtonindian = 1;
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();        
@@ -174,6 +177,7 @@ public class KitesSelection : MonoBehaviour
         }
         GameManager.Instance.next = 2;
         IndianKites[3].SetActive(true);
+        PlayerPrefs.SetInt("IndianKites", 4);
         glowindian.SetActive(true);
         nextButtonindian = 1;
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();        
@@ -190,6 +194,7 @@ public class KitesSelection : MonoBehaviour
         }
         GameManager.Instance.next = 2;
         IndianKites[4].SetActive(true);
+        PlayerPrefs.SetInt("IndianKites", 5);
         glowindian.SetActive(true);
         nextButtonindian = 1;
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -206,6 +211,7 @@ public class KitesSelection : MonoBehaviour
         }
         GameManager.Instance.next = 2;
         IndianKites[5].SetActive(true);
+        PlayerPrefs.SetInt("IndianKites", 6);
         glowindian.SetActive(true);
         nextButtonindian = 1;
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -222,6 +228,7 @@ public class KitesSelection : MonoBehaviour
         }
         GameManager.Instance.next = 3;
         IndianKites[6].SetActive(true);
+        PlayerPrefs.SetInt("IndianKites", 7);
         glowindian.SetActive(true);
         nextButtonindian = 1;
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -238,6 +245,7 @@ public class KitesSelection : MonoBehaviour
         }
         GameManager.Instance.next = 3;
         IndianKites[7].SetActive(true);
+        PlayerPrefs.SetInt("IndianKites", 8);
         glowindian.SetActive(true);
         nextButtonindian = 1;
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -253,6 +261,7 @@ public class KitesSelection : MonoBehaviour
         }
         GameManager.Instance.next = 3;
         IndianKites[8].SetActive(true);
+        PlayerPrefs.SetInt("IndianKites", 9);
         glowindian.SetActive(true);
         nextButtonindian = 1;
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -268,6 +277,7 @@ public class KitesSelection : MonoBehaviour
             IndianKites[i].SetActive(false);
         }
         IndianKites[9].SetActive(true);
+        PlayerPrefs.SetInt("IndianKites", 10);
         glowindian.SetActive(true);
         nextButtonindian = 1;
         GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -279,8 +289,8 @@ public class KitesSelection : MonoBehaviour
    
 
     /// <summary>
-    /// Same pattern for the Pakistani side, but the chosen kite's 1-based number is stored in the
-    /// "PakistanKites" PlayerPref. Kites 2, 4, 6, 8 and 10 set win to 2, so the last side to pick
+    /// Same pattern for the Pakistani side; the chosen kite's 1-based number is stored in the
+    /// "PakistanKites" PlayerPref, as the Indian side stores its own in "IndianKites". Kites 2, 4, 6, 8 and 10 set win to 2, so the last side to pick
     /// such a kite decides win.
     /// </summary>
     public void Select_Kites_1()

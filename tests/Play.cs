@@ -38,8 +38,18 @@ static class Play
 		return double.Parse(line.Substring(1, line.IndexOf(']') - 1), CultureInfo.InvariantCulture);
 	}
 
-	public static void Near(float expected, float actual)
+	public static int Count(string text)
 	{
-		Assert.InRange(actual, expected - 0.01f, expected + 0.01f);
+		return Engine.Lines.Count(l => l.Contains(text));
+	}
+
+	public static string[] Then(string[] steps, params string[] more)
+	{
+		return steps.Concat(more).ToArray();
+	}
+
+	public static void Near(float expected, float actual, float within = 0.01f)
+	{
+		Assert.InRange(actual, expected - within, expected + within);
 	}
 }
