@@ -502,7 +502,7 @@ namespace UnityEngine
 		{
 			a %= 360f;
 			a = a < 0 ? a + 360f : a;
-			return a >= 360f ? 0 : a;
+			return a >= 360f || a == 0 ? 0 : a;
 		}
 
 		internal static Vector3 Wrap(Vector3 v)
