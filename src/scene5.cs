@@ -230,15 +230,13 @@ public class scene5 : MonoBehaviour
             iTween.MoveTo(GameObject.Find("nextScene"), iTween.Hash("y", -2, "easetype", iTween.EaseType.easeInOutSine));
             iTween.ScaleTo(GameObject.Find("nextScene"), iTween.Hash("x", 1.2, "y", 1.2, "easetype", iTween.EaseType.easeInOutBounce, "looptype", "pingPong"));
             // Scores the fabric colour. A match with ColorMatch stores 25, anything else stores 0.
-            // ColorMatch is overwritten by the score itself, so this comparison only holds on its
-            // first run.
             if (GameManager.Instance.colorCount11 == GameManager.Instance.ColorMatch)
             {
-                GameManager.Instance.ColorMatch = 25;
+                GameManager.Instance.Textcolor = 25;
             }
             else
             {
-                GameManager.Instance.ColorMatch = 0;
+                GameManager.Instance.Textcolor = 0;
             }
             gameObject.GetComponent<BoxCollider>().enabled = false;
             StartCoroutine("ParticlesWorkingCo");

@@ -111,15 +111,13 @@ public class scene7 : MonoBehaviour
             iTween.MoveTo(GameObject.Find("OkC1"), iTween.Hash("x", -6.29, "easetype", iTween.EaseType.easeInOutBounce, "time", .7f));
             iTween.MoveTo(GameObject.Find("nextScene"), iTween.Hash("y", -.5f, "easetype", iTween.EaseType.easeInOutSine));
             iTween.ScaleTo(GameObject.Find("nextScene"), iTween.Hash("x", 1.2, "y", 1.2, "easetype", iTween.EaseType.easeInOutBounce, "looptype", "pingPong"));
-            // Both branches store 25, so the pattern score is the same whether or not it matches
-            // textureMatch.
             if (GameManager.Instance.texturesCount == GameManager.Instance.textureMatch)
             {
                 GameManager.Instance.TextTextures= 25;
             }
             else
             {
-                GameManager.Instance.TextTextures = 25;
+                GameManager.Instance.TextTextures = 0;
             }
             // Reparents the worn pattern so it follows the dress when the dress moves.
             GameObject.Find("wearedTextures").transform.parent = GameObject.Find("dress_1").transform;
