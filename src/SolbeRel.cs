@@ -1,4 +1,5 @@
 using UnityEngine;
+using SharedClass1;
 
 namespace solberel_namespace
 {
@@ -11,12 +12,12 @@ namespace solberel_namespace
 	{
 		public static void play_sound(string name)
 		{
-			GameObject.Find(name).GetComponent<AudioSource>().Play();
+			SharedClass.AudioPlay(name);
 		}
 
 		public static void stop_sound(string name)
 		{
-			GameObject.Find(name).GetComponent<AudioSource>().Stop();
+			SharedClass.AudioStop(name);
 		}
 
 		public static void play_particle(string name)
@@ -36,12 +37,12 @@ namespace solberel_namespace
 
 		public static void enable_animator(string name)
 		{
-			GameObject.Find(name).GetComponent<Animator>().enabled = true;
+			SharedClass.PlayAnim(name);
 		}
 
 		public static void disable_animator(string name)
 		{
-			GameObject.Find(name).GetComponent<Animator>().enabled = false;
+			SharedClass.StopAnim(name);
 		}
 
 		public static void enable_boxcollider(string name)
