@@ -290,8 +290,8 @@ public class KitesSelection : MonoBehaviour
 
     /// <summary>
     /// Same pattern for the Pakistani side; the chosen kite's 1-based number is stored in the
-    /// "PakistanKites" PlayerPref, as the Indian side stores its own in "IndianKites". Kites 2, 4, 6, 8 and 10 set win to 2, so the last side to pick
-    /// such a kite decides win.
+    /// "PakistanKites" PlayerPref, as the Indian side stores its own in "IndianKites". Kites 2, 4,
+    /// 6, 8 and 10 set win to 2, so the last side to pick such a kite decides win.
     /// </summary>
     public void Select_Kites_1()
     {

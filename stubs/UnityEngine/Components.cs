@@ -121,6 +121,11 @@ namespace UnityEngine
 
 		public Vector3 WorldToScreenPoint(Vector3 position)
 		{
+			return ToScreen(position);
+		}
+
+		internal static Vector3 ToScreen(Vector3 position)
+		{
 			return new Vector3(position.x * PixelsPerUnit + HalfWidth, position.y * PixelsPerUnit + HalfHeight, position.z);
 		}
 	}

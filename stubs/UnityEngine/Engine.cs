@@ -129,7 +129,7 @@ namespace UnityEngine
 		// The pointer goes down on an object at its place on the screen.
 		public static void PointerDown(GameObject go)
 		{
-			World.mousePosition = new Camera().WorldToScreenPoint(go.transform.position);
+			World.mousePosition = Camera.ToScreen(go.transform.position);
 			World.mouseDown = World.mouseHeld = true;
 			World.Frame(() => Pointer(go, "OnMouseDown"));
 		}

@@ -139,7 +139,7 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			return World.Find(name, true);
+			return World.Find(name);
 		}
 
 		public T GetComponent<T>()

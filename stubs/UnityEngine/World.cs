@@ -96,7 +96,7 @@ namespace UnityEngine
 
 		// The active object of that name; where no object of that name has been in the scene
 		// since it loaded, one is made, as the scene file would have held it.
-		internal static GameObject Find(string name, bool make)
+		internal static GameObject Find(string name)
 		{
 			foreach (GameObject go in objects)
 			{
@@ -105,7 +105,7 @@ namespace UnityEngine
 					return go;
 				}
 			}
-			return make && !known.Contains(name) ? new GameObject(name) : null;
+			return known.Contains(name) ? null : new GameObject(name);
 		}
 
 		static bool IsEngineComponent(Type type)
