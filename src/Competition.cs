@@ -112,6 +112,12 @@ public class Competition : MonoBehaviour
 			}
 			IndianKites [8].SetActive (true);
 		}
+		if (PlayerPrefs.GetInt ("IndianKites") == 10) {
+			for (int i = 0; i < IndianKites.Length; i++) {
+				IndianKites [i].SetActive (false);
+			}
+			IndianKites [9].SetActive (true);
+		}
 		//PakiKites;
 		if (PlayerPrefs.GetInt ("PakistanKites") == 1) {
 			for (int i = 0; i < PakistanKites.Length; i++) {

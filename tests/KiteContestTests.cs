@@ -124,6 +124,10 @@ public class KiteContestTests
 		Assert.True(Play.Obj("readGlow").activeSelf);
 		Assert.True(Play.Get<tk2dButton>("ready").enabled);
 
+		Play.Run("pref:IndianKites=10", "add:Competition", "wait:0.1");
+		Assert.True(Play.Obj("IndianKites (9)").activeSelf);
+		Assert.False(Play.Obj("IndianKites (0)").activeSelf);
+
 		Play.Run(Contest(2, "tap:Hold=Hold_Btn", "wait:10"));
 		Assert.False(Play.Get<tk2dButton>("Hold").enabled);
 		Play.Near(9.36f, Play.Obj("PakistanKites").transform.localPosition.y);
