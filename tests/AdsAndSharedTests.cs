@@ -156,8 +156,8 @@ public class AdsAndSharedTests
 	{
 		Play.Run("add:RotateFlareHolder", "wait:1");
 		Vector3 turn = Play.Obj("RotateFlareHolder").transform.eulerAngles;
-		Play.Near(330f, turn.x, 0.05f);
-		Play.Near(300f, turn.y, 0.05f);
-		Play.Near(348f, turn.z, 0.05f);
+		Play.Near(329.56f, turn.x, 0.05f);
+		Play.Near(297.03f, turn.y, 0.05f);
+		Play.Near(4.98f, turn.z, 0.05f);
 	}
 }

@@ -334,9 +334,10 @@ namespace UnityEngine
 			}
 		}
 
+		// Turns about the object's own axes: the turn follows the current rotation.
 		public void Rotate(Vector3 eulers)
 		{
-			eulerAngles = euler + eulers;
+			eulerAngles = World.Euler(World.Product(World.Matrix(euler), World.Matrix(eulers)));
 		}
 
 		public void Rotate(float xAngle, float yAngle, float zAngle)

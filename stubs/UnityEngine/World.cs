@@ -509,5 +509,42 @@ namespace UnityEngine
 		{
 			return new Vector3(WrapAngle(v.x), WrapAngle(v.y), WrapAngle(v.z));
 		}
+
+		// The rotation matrix of Euler angles applied z, then x, then y, as Unity applies them.
+		internal static double[,] Matrix(Vector3 e)
+		{
+			double x = e.x * Math.PI / 180, y = e.y * Math.PI / 180, z = e.z * Math.PI / 180;
+			double[,] rx = { { 1, 0, 0 }, { 0, Math.Cos(x), -Math.Sin(x) }, { 0, Math.Sin(x), Math.Cos(x) } };
+			double[,] ry = { { Math.Cos(y), 0, Math.Sin(y) }, { 0, 1, 0 }, { -Math.Sin(y), 0, Math.Cos(y) } };
+			double[,] rz = { { Math.Cos(z), -Math.Sin(z), 0 }, { Math.Sin(z), Math.Cos(z), 0 }, { 0, 0, 1 } };
+			return Product(ry, Product(rx, rz));
+		}
+
+		internal static double[,] Product(double[,] a, double[,] b)
+		{
+			double[,] m = new double[3, 3];
+			for (int i = 0; i < 3; i++)
+			{
+				for (int j = 0; j < 3; j++)
+				{
+					for (int k = 0; k < 3; k++)
+					{
+						m[i, j] += a[i, k] * b[k, j];
+					}
+				}
+			}
+			return m;
+		}
+
+		// The Euler angles (z, then x, then y) of a rotation matrix; where x is a right angle,
+		// z is taken as 0.
+		internal static Vector3 Euler(double[,] m)
+		{
+			double x = Math.Asin(Math.Max(-1, Math.Min(1, -m[1, 2])));
+			bool locked = Math.Abs(Math.Cos(x)) < Epsilon;
+			double y = locked ? Math.Atan2(-m[2, 0], m[0, 0]) : Math.Atan2(m[0, 2], m[2, 2]);
+			double z = locked ? 0 : Math.Atan2(m[1, 0], m[1, 1]);
+			return new Vector3((float)(x * 180 / Math.PI), (float)(y * 180 / Math.PI), (float)(z * 180 / Math.PI));
+		}
 	}
 }
