@@ -326,11 +326,8 @@ namespace UnityEngine
 		{
 			get
 			{
-				double x = euler.x * Math.PI / 180, y = euler.y * Math.PI / 180, z = euler.z * Math.PI / 180;
-				return new Vector3(
-					(float)(Math.Cos(z) * Math.Cos(y) + Math.Sin(z) * Math.Sin(x) * Math.Sin(y)),
-					(float)(Math.Sin(z) * Math.Cos(x)),
-					(float)(-Math.Cos(z) * Math.Sin(y) + Math.Sin(z) * Math.Sin(x) * Math.Cos(y)));
+				double[,] m = World.Matrix(euler);
+				return new Vector3((float)m[0, 0], (float)m[1, 0], (float)m[2, 0]);
 			}
 		}
 
