@@ -540,7 +540,7 @@ namespace UnityEngine
 		// z is taken as 0.
 		internal static Vector3 Euler(double[,] m)
 		{
-			double x = Math.Asin(Math.Max(-1, Math.Min(1, -m[1, 2])));
+			double x = Math.Asin(Math.Clamp(-m[1, 2], -1, 1));
 			bool locked = Math.Abs(Math.Cos(x)) < Epsilon;
 			double y = locked ? Math.Atan2(-m[2, 0], m[0, 0]) : Math.Atan2(m[0, 2], m[2, 2]);
 			double z = locked ? 0 : Math.Atan2(m[1, 0], m[1, 1]);
