@@ -16,6 +16,10 @@ public class AdcolonyAds : MonoBehaviour
 
     //Action function to Invoke 
     public static event actionRewardedCompleted OnRewardedCompleted;
+
+    //The handlers given to the static AdColony events, kept so that OnDestroy can remove them
+    System.Action<InterstitialAd> onRequestInterstitial, onClosed, onExpiring;
+    System.Action<string, bool, string, int> onRewardGranted;
     
     /// <summary>
     /// Method to set the singleton instance
@@ -108,7 +112,7 @@ public class AdcolonyAds : MonoBehaviour
         /// <summary>
         /// Whenever a request has finished we make sure to call the right callback function corresponding to our interstitial or rewarded zone.
         /// </summary>
-        AdColony.Ads.OnRequestInterstitial += ad => 
+        AdColony.Ads.OnRequestInterstitial += onRequestInterstitial = ad => 
         {
             // An ad from a zone that is neither configured ID is ignored.
             if (ad.ZoneId == DorbeVan.AdcolonyInterstitialZoneID)
@@ -128,17 +132,19 @@ public class AdcolonyAds : MonoBehaviour
         /// We can then use this value to request new ads AFTER a previous ad has been closed. This is especially useful for video ads since we can only
         /// use completed video ads.
         /// </summary> 
-        AdColony.Ads.OnClosed += ad => 
+        AdColony.Ads.OnClosed += onClosed = ad => 
         {
             if (ad.ZoneId == DorbeVan.AdcolonyInterstitialZoneID)
             {
                 Debug.Log("Adcolony Interstitial ad Closed");
-                // The closed ad stays in _ad until the new request's callback replaces it.
+                // The closed ad is spent: _ad stays empty until the new request's callback fills it.
+                _ad = null;
                 RequestIntersitialAd();
             }
             else if (ad.ZoneId == DorbeVan.AdcolonyRewardedZoneID)
             {
                 Debug.Log("Adcolony Rewarded ad Closed");
+                _rewardedAd = null;
                 RequestRewardedAd();
             }
         };
@@ -146,16 +152,18 @@ public class AdcolonyAds : MonoBehaviour
         /// <summary>
         /// Callbacks can also be used to inform us when a previously shown ad will not be available anymore for us to show.
         /// </summary>
-        AdColony.Ads.OnExpiring += ad => 
+        AdColony.Ads.OnExpiring += onExpiring = ad => 
         {
             if (ad.ZoneId == DorbeVan.AdcolonyInterstitialZoneID)
             {
                 Debug.Log("Adcolony Interstitial ad Expire And Requesting new Ad");
+                _ad = null;
                 RequestIntersitialAd();
             }
             else if (ad.ZoneId == DorbeVan.AdcolonyRewardedZoneID)
             {
                 Debug.Log("Adcolony Rewarded ad Expire And Requesting new Ad");
+                _rewardedAd = null;
                 RequestRewardedAd();
             }
         };
@@ -163,14 +171,27 @@ public class AdcolonyAds : MonoBehaviour
         /// <summary>
         /// Event for receiving callbacks after a reward certain had been completed by the user on our rewarded ad.
         /// </summary>
-        AdColony.Ads.OnRewardGranted += (zoneId, success, name, amount) => { 
-            Debug.Log("Give Reward To The User");
-            // A handler must be subscribed before any reward is granted, because invoking the
-            // event with no subscribers throws. It fires for every grant, whatever the zone or the
-            // success flag.
-            OnRewardedCompleted.Invoke();
+        AdColony.Ads.OnRewardGranted += onRewardGranted = (zoneId, success, name, amount) => { 
+            // Only a successful grant rewards the user, and only if a handler has subscribed.
+            if (success)
+            {
+                Debug.Log("Give Reward To The User");
+                OnRewardedCompleted?.Invoke();
+            }
             };        
         
+    }
+
+    /// <summary>
+    /// Removes this object's handlers from the static AdColony events, so a scene that is loaded
+    /// again does not add a second set beside them.
+    /// </summary>
+    void OnDestroy()
+    {
+        AdColony.Ads.OnRequestInterstitial -= onRequestInterstitial;
+        AdColony.Ads.OnClosed -= onClosed;
+        AdColony.Ads.OnExpiring -= onExpiring;
+        AdColony.Ads.OnRewardGranted -= onRewardGranted;
     }
 
     /// <summary>
@@ -187,7 +208,7 @@ public class AdcolonyAds : MonoBehaviour
     /// </summary>
     public void PlayIntersitialAd()
     {
-        // _ad stays null until the first interstitial request has completed.
+        // _ad is null until an interstitial request has completed, and again once that ad closes.
         if(_ad != null)
         {
             AdColony.Ads.ShowAd(_ad);

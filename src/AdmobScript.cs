@@ -66,8 +66,8 @@ public class AdmobScript : MonoBehaviour
     public static void InitBannerTopLeft()
     {
         string adUnitId = DorbeVan.bannerId;
-        // Each banner init replaces the static bannerView, so HideBanner reaches only the newest
-        // banner.
+        // Each banner init destroys the banner before it and replaces the static bannerView.
+        if (bannerView != null) bannerView.Destroy();
         bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.TopLeft);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
@@ -82,6 +82,7 @@ public class AdmobScript : MonoBehaviour
     public static void InitBannerTopRight()
     {
         string adUnitId = DorbeVan.bannerId;
+        if (bannerView != null) bannerView.Destroy();
         bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.TopRight);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
@@ -96,6 +97,7 @@ public class AdmobScript : MonoBehaviour
     public static void InitBannerTopCenter()
     {
         string adUnitId = DorbeVan.bannerId;
+        if (bannerView != null) bannerView.Destroy();
         bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
@@ -110,6 +112,7 @@ public class AdmobScript : MonoBehaviour
     public static void InitBannerBottomLeft()
     {
         string adUnitId = DorbeVan.bannerId;
+        if (bannerView != null) bannerView.Destroy();
         bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.BottomLeft);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
@@ -125,6 +128,7 @@ public class AdmobScript : MonoBehaviour
     public static void InitBannerBottomRight()
     {
         string adUnitId = DorbeVan.bannerId;
+        if (bannerView != null) bannerView.Destroy();
         bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.BottomRight);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
@@ -139,6 +143,7 @@ public class AdmobScript : MonoBehaviour
     public static void InitBannerBottomCenter()
     {
         string adUnitId = DorbeVan.bannerId;
+        if (bannerView != null) bannerView.Destroy();
         bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
@@ -155,6 +160,7 @@ public class AdmobScript : MonoBehaviour
         string adUnitId = DorbeVan.bannerId;
         // This creates the same top-center banner. DorbeVan calls it once so that bannerView is
         // not null when HideBanner runs for the first time.
+        if (bannerView != null) bannerView.Destroy();
         bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
@@ -285,6 +291,8 @@ public class AdmobScript : MonoBehaviour
     public void HandleInterstitialClosed(object sender, EventArgs args)
     {
         print("HandleInterstitialClosed event received");
+        // The closed ad is spent; showInterstitial has already requested the next one.
+        ((InterstitialAd)sender).Destroy();
     }
 
     public void HandleInterstitialLeftApplication(object sender, EventArgs args)

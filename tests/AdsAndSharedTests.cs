@@ -38,7 +38,8 @@ public class AdsAndSharedTests
 		{
 			DorbeVan.ShowAddBanner(position);
 			Assert.EndsWith("banner shown at " + shown, Engine.Lines[Engine.Lines.Count - 1]);
-			Assert.EndsWith("banner hidden at " + last, Engine.Lines[Engine.Lines.Count - 3]);
+			Assert.EndsWith("banner destroyed at " + last, Engine.Lines[Engine.Lines.Count - 3]);
+			Assert.EndsWith("banner hidden at " + last, Engine.Lines[Engine.Lines.Count - 4]);
 			last = shown;
 		}
 		Assert.Equal(3, System.Linq.Enumerable.Count(Engine.Lines, l => l.EndsWith("banner shown at Top")));
@@ -87,6 +88,12 @@ public class AdsAndSharedTests
 		Assert.Equal(1, rewards);
 		Assert.True(Play.Printed("Adcolony Rewarded ad Closed"));
 		Assert.Equal(2, Play.Count("Requesting Rewarded Video - Adcolony"));
+
+		Play.Run("add:DorbeVan@Ids;AndroidAdcolonyAppID=app-1;AndroidInterstitialZoneID=zone-i;AndroidRewardedZoneID=zone-r", "add:AdcolonyAds", "wait:0.1",
+			"add:NextScene", "call:Scene3", "add:AdcolonyAds", "wait:0.1", "call:PlayRewardedAd");
+		Assert.Equal(2, Play.Count("Adcolony Interstitial Ad Registered"));
+		Assert.Equal(1, Play.Count("Give Reward To The User"));
+		Assert.False(Play.Printed("Exception"));
 
 		Play.Run("add:DorbeVan,AdcolonyAds@Ads", "wait:0.1", "call:PlayIntersitialAd", "call:PlayRewardedAd");
 		Assert.True(Play.Printed("Interstitial Ads not ready") && Play.Printed("Rewarded Ads not ready"));

@@ -1,6 +1,6 @@
 // Stand-in for the Google Mobile Ads plug-in. There is no ad network here: an ad is a blank
 // placeholder. A non-empty ad unit ID loads one, an empty ID fails; banners print where they
-// show and hide, and showing an interstitial opens and closes it at once.
+// show, hide and are destroyed, and showing an interstitial opens and closes it at once.
 using System;
 using UnityEngine;
 
@@ -61,6 +61,11 @@ namespace GoogleMobileAds.Api
 		{
 			Debug.Log("AdMob: banner hidden at " + position);
 		}
+
+		public void Destroy()
+		{
+			Debug.Log("AdMob: banner destroyed at " + position);
+		}
 	}
 
 	public class InterstitialAd
@@ -107,6 +112,12 @@ namespace GoogleMobileAds.Api
 			OnAdOpening?.Invoke(this, EventArgs.Empty);
 			Debug.Log("AdMob: a blank interstitial was shown");
 			OnAdClosed?.Invoke(this, EventArgs.Empty);
+		}
+
+		public void Destroy()
+		{
+			loaded = false;
+			Debug.Log("AdMob: interstitial destroyed");
 		}
 	}
 }

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: the scene and the frame loop behind the engine's classes.
 // It holds the objects, runs Awake, Start, Update, coroutines and Invoke, delivers messages,
-// destroys at the end of the frame and loads scenes there.
+// destroys at the end of the frame (OnDestroy for a script that woke) and loads scenes there.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -220,6 +220,10 @@ namespace UnityEngine
 				scripts.Remove(m);
 				routines.RemoveAll(r => r.owner == m);
 				invokes.RemoveAll(r => r.owner == m);
+				if (m.awoken)
+				{
+					Call(m, "OnDestroy", null, false, false);
+				}
 			}
 		}
 
