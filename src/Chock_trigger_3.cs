@@ -184,6 +184,7 @@ public class Chock_trigger_3 : MonoBehaviour
 			hit_2 = false;
 			hit_3 = false;
 			hit_4 = false;
+			hit_7 = 0;
 			hit_8 = 0;
 
 

@@ -15,8 +15,9 @@ public class Drag : MonoBehaviour {
 
 	void OnMouseDown()
 	{
-		// Stores the gap between the grab point and the object's centre, so the object moves with
-		// the pointer instead of jumping to it.
+		// Stores the object's depth on screen and the gap between the grab point and the object's
+		// centre, so the object moves with the pointer instead of jumping to it.
+		screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		offset = gameObject.transform.position- Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		// 屏幕坐标系转换成世界坐标系
 		if (gameObject.transform.name == "dress_1") {

@@ -32,8 +32,7 @@ public class NextScene : MonoBehaviour {
 		
 		for (int p = 0; p <= 7; p++) { 
 			
-			p++;
-			Destroy (GameObject.Find ("body"+p));
+			Destroy (GameObject.Find ("body"+(p+1)));
 		}
 		
 	}

@@ -158,17 +158,19 @@ public class Scene3Cutting : MonoBehaviour {
 		GameObject.Find ("Scissor").GetComponent<Animator> ().enabled = false;
 		GameObject.Find ("cutting").GetComponent<AudioSource>().Stop();
 		GameObject.Find ("scissorpart").GetComponent<ParticleSystem> ().Stop ();
-		// Hides the blinking frame here, but scissorfun keeps running and can show it again 0.2 s
-		// later.
+		// Ends both blink loops, then hides the blinking frame for good and leaves the other one
+		// shown, as it is whenever scissor is hidden.
+		StopCoroutine ("scissorfun");
+		StopCoroutine ("scissorfun1");
 		scissor.SetActive (false);
+		scissor1.SetActive (true);
 		yield return new WaitForSeconds (1f);
 		iTween.MoveTo (GameObject.Find ("next"), iTween.Hash ("y", -1.63f, "time", 1f, "islocal",true,"easetype",iTween.EaseType.linear));
 	}
 	/// <summary>
 	/// Restarts itself by string name after each 0.4 s cycle, so it runs until
 	/// StopCoroutine("scissorfun") or StopAllCoroutines is called or the object is disabled;
-	/// onscissor never stops it, so the scissor object keeps toggling after it is set inactive at
-	/// the end of cutting.
+	/// onscissor stops it at the end of cutting.
 	/// </summary>
 	IEnumerator scissorfun()
 	{

@@ -166,6 +166,7 @@ private int hit_8 ;
 			hit_2 = false;
 			hit_3 = false;
 			hit_4 = false;
+			hit_7 = 0;
 			hit_8 = 0;
 			// Second pause lets the bounce animations run before the pick-up hint reappears.
 			yield return new WaitForSeconds(0.5f); //platform waiting	

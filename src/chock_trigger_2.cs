@@ -159,6 +159,7 @@ private int hit_8 ;
 			hit_2 = false;
 			hit_3 = false;
 			hit_4 = false;
+			hit_7 = 0;
 			hit_8 = 0;
 			// Waits so the bounce animations can play before the pick-up hint shows.
 			yield return new WaitForSeconds(0.5f); //platform waiting	

@@ -20,9 +20,9 @@ public class needle_trigger_2 : MonoBehaviour
     }
     private void Update()
     {
-        // Finishes at 103 hits, but the loop below arms 104 dashes (0 to 103). Only 103 of them
-        // need to be hit, and flag makes the finish run once.
-        if (counter == 103 && flag)
+        // Finishes once all 104 dashes that the loop below arms (0 to 103) are hit, and flag
+        // makes the finish run once.
+        if (counter == 104 && flag)
         {
             SolbeRel.stop_sound("machine_sound");
             Destroy(GameObject.Find("dress_1").GetComponent<drag_checking>());

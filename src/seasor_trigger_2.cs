@@ -299,7 +299,7 @@ public class seasor_trigger_2 : MonoBehaviour
                     Welmedex_Garririo.disable_boxcollider("collider_seasor");
                     yield return new WaitForSeconds(0.5f);
                     Welmedex_Garririo.Set_Position("seasor", 0f,0f, 0);
-                    for (int i = 39; i <= 45; i++)
+                    for (int i = 39; i <= 46; i++)
                     {
                         Welmedex_Garririo.disable_Rnderer("dash (" + i + ")");
                     }

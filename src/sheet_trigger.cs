@@ -122,7 +122,6 @@ public class sheet_trigger : MonoBehaviour
             Welmedex_Garririo.DestroyDrag(other.gameObject);
             other.gameObject.transform.position = GameManager.Instance.is_old_position;
             Welmedex_Garririo.HorizontalItween_bounce("next_1", 3.25f);
-            Welmedex_Garririo.play_sound("drag");
             yield return new WaitForSeconds(0.3f);
             Welmedex_Garririo.AddDrag("6");
             GameManager.Instance.color_no = 6;

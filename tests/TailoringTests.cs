@@ -76,6 +76,9 @@ public class TailoringTests
 			Assert.Equal(b.sceneNo, GameManager.Instance.SceneNo);
 			Assert.Equal(b.kept, Engine.Objects.Select(o => o.name).SingleOrDefault());
 		}
+
+		Play.Run(Enumerable.Range(1, 8).Select(i => "add:DontDestroy@body" + i).Concat(new[] { "wait:0.1", "add:NextScene", "call:OnClick3LCDNextButton" }).ToArray());
+		Assert.Equal("lcd", Engine.Objects.Select(o => o.name).Single());
 	}
 
 	[Fact]

@@ -146,7 +146,7 @@ public class TailoringToolsTests
 		Play.Run(Cut("seasor_trigger_2", Play.Then(FirstStretch, Closing)));
 		Green(Dashes(19, 46));
 		Assert.False(Play.Get<SpriteRenderer>("dash (45)").enabled);
-		Assert.True(Play.Get<SpriteRenderer>("dash (46)").enabled);
+		Assert.False(Play.Get<SpriteRenderer>("dash (46)").enabled);
 		Assert.Equal(3.86f, Play.Obj("next").transform.position.x);
 		Assert.Null(Play.Obj("seasor").GetComponent<Drag>());
 		Play.Run(Cut("seasor_trigger_2", "down:seasor"));
@@ -203,8 +203,10 @@ public class TailoringToolsTests
 		Shown(Dashes(first + 1, second));
 		Assert.Equal("(2.16, 0.46, 0)", Play.Obj("chock").transform.position.ToString());
 
-		Play.Run(Chalk(script, Play.Then(Play.Then(Outline, Outline2), "enter:White_circle_1", "wait:2")));
+		Play.Run(Chalk(script, Play.Then(Play.Then(Outline, Outline2), "enter:White_circle_1", "wait:2", "enter:White_circle_1", "wait:2", "down:chock", "up:chock")));
 		Shown(Dashes(second, last));
+		Assert.Equal(2, Play.Count("drag: AudioSource.Play"));
+		Assert.False(Play.Get<SpriteRenderer>(arrow2.Replace('2', '3')).enabled);
 		Assert.Equal(7f, Play.Obj("chock").transform.position.y);
 		Assert.Equal(3.86f, Play.Obj("seasor_button").transform.position.x);
 		Assert.True(Play.Get<SpriteRenderer>("indicator_5").enabled);
@@ -270,7 +272,7 @@ public class TailoringToolsTests
 
 	[Theory]
 	[InlineData("needle_trigger", 95)]
-	[InlineData("needle_trigger_2", 103)]
+	[InlineData("needle_trigger_2", 104)]
 	public void NeedleIsThreadedAndTheDressSewnDashByDash(string script, int dashes)
 	{
 		Play.Run(Sewing(script, dashes - 1, "enter:dash (0)#dash", "wait:1.1"));
