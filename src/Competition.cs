@@ -890,8 +890,7 @@ public class Competition : MonoBehaviour
 
 	/// <summary>
 	/// Moves and shrinks both kites and their long threads to 0.8305996 scale over 1.1 s. The next
-	/// button is enabled after only 0.1 s, so pressing up quickly starts up_1 while this tween is
-	/// still running.
+	/// button is enabled once this tween has ended.
 	/// </summary>
 	private IEnumerator down_1 ()
 	{
@@ -918,7 +917,7 @@ public class Competition : MonoBehaviour
 
 
 
-		yield return new WaitForSeconds (0.1f);
+		yield return new WaitForSeconds (1.1f);
 		GameObject.Find ("chs").GetComponent<AudioSource> ().Stop ();
 		GameObject.Find ("kites").GetComponent<AudioSource> ().Stop ();
 		GameObject.Find ("up").GetComponent<tk2dButton> ().enabled = true;

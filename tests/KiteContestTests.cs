@@ -100,7 +100,7 @@ public class KiteContestTests
 		{
 			"pref:IndianKites=3", "pref:PakistanKites=9", "pref:IndianBadges=9", "pref:IndianThreads=" + indianThreads,
 			"pref:PakistaniThreads=4", "add:Competition", "wait:28", "tap:ready=Ready_Btn", "wait:1",
-			"tap:left=Left_Btn", "wait:2", "tap:right=Right_Btn", "wait:2", "tap:down=Down_Btn", "wait:1",
+			"tap:left=Left_Btn", "wait:2", "tap:right=Right_Btn", "wait:2", "tap:down=Down_Btn", "wait:1.5",
 			"tap:up=Up_Btn", "wait:2", "tap:left=Left_Btn", "wait:2", "tap:threads (7)=Charhi_Btn", "wait:2",
 		}, more);
 	}
