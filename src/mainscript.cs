@@ -7,6 +7,9 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class mainscript : MonoBehaviour 
 {
+    // The background that play keeps across scene loads.
+    static GameObject keptBackground;
+
     // Use this for initialization
     void Start () 
 	{
@@ -37,9 +40,13 @@ public class mainscript : MonoBehaviour
         LoadingScene.SceneNumber = 1;
         SceneManager.LoadScene("LoadingScene");
         GameObject.Find("click").GetComponent<AudioSource>().Play();
-        // Keeps this background object alive across the scene load. Each visit to the menu and
-        // press of play adds another persisting copy.
-        DontDestroyOnLoad(GameObject.Find("b.g56 (1)"));
+        // Keeps this background object alive across the scene load, once: on a later visit the
+        // kept copy stays and the menu's own copy is unloaded with the menu.
+        if (keptBackground == null)
+        {
+            keptBackground = GameObject.Find("b.g56 (1)");
+            DontDestroyOnLoad(keptBackground);
+        }
 
     }
 
