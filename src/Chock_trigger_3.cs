@@ -17,6 +17,7 @@ public class Chock_trigger_3 : MonoBehaviour
 
 	int hit_5 = 0;
 	int hit_6 = 1;
+	bool placed;
 	int hit_7 = 0;
 	int hit_8 = 0;
 
@@ -37,6 +38,7 @@ public class Chock_trigger_3 : MonoBehaviour
 			Welmedex_Garririo.disable_Rnderer ("indicator_5");
 
 			Welmedex_Garririo.disable_boxcollider ("collider_seasor");
+			placed = true;
 			// Drag is removed before the snap and added back only after the wait and the stored
 			// return position.
 			Welmedex_Garririo.DestroyDrag (gameObject);
@@ -233,7 +235,7 @@ public class Chock_trigger_3 : MonoBehaviour
 		}
 
 		if (transform.name == "chock" && hit_6 == 1) {
-			Welmedex_Garririo.enable_Rnderer ("indicator_111");
+			Welmedex_Garririo.enable_Rnderer (placed ? "indicator_111" : "indicator_5");
 		}
 
 		if (transform.name == "chock" && hit_5 == 1) {

@@ -25,6 +25,7 @@ private int hit_5 ;
 /// the first.
 /// </summary>
 private int hit_6 = 1;
+private bool placed;
 private int hit_7 ;
 private int hit_8 ;
 
@@ -45,6 +46,7 @@ private int hit_8 ;
 			SolbeRel.play_sound("drag");
 			SolbeRel.disable_Rnderer("indicator_5");
 			SolbeRel.disable_boxcollider("collider_seasor");
+			placed = true;
 			SolbeRel.DestroyDrag(this.gameObject);
 			SolbeRel.Set_Position("chock",0.11f,1.051f,0);
 			yield return new WaitForSeconds(0.2f); //platform waiting
@@ -189,7 +191,7 @@ private int hit_8 ;
 	}
 	void OnMouseUp () {
 		if(transform.name == "chock"){SolbeRel.stop_sound("chock_sound");}
-		if(transform.name == "chock" && hit_6 == 1 ){SolbeRel.enable_Rnderer("indicator_1");}
+		if(transform.name == "chock" && hit_6 == 1 && placed ){SolbeRel.enable_Rnderer("indicator_1");}
 		if(transform.name == "chock" && hit_5 == 1 ){SolbeRel.enable_Rnderer("indicator_2");}
 		if(transform.name == "chock" && hit_7 == 1 ){SolbeRel.enable_Rnderer("indicator_3");}
 		if(transform.name == "chock" && hit_8 == 1 ){SolbeRel.enable_Rnderer("indicator_4");}

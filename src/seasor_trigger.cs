@@ -16,6 +16,7 @@ public class seasor_trigger : MonoBehaviour
 	bool hit_4;
 	int  hit_5;
 	int hit_6=1;
+	bool placed;
 	int hit_7;
 	int hit_8;
 
@@ -39,6 +40,7 @@ public class seasor_trigger : MonoBehaviour
 			
 			SolbeRel.disable_Rnderer("indicator_5");
 			SolbeRel.disable_boxcollider("collider_seasor");
+			placed=true;
 			SolbeRel.DestroyDrag(this.gameObject);
 			
 			SolbeRel.Set_Position("seasor",0.11f,1.051f,0f);
@@ -349,7 +351,7 @@ public class seasor_trigger : MonoBehaviour
 			
 			if(this.gameObject.transform.name=="seasor" && hit_6==1)
 			{
-			SolbeRel.enable_Rnderer("indicator_111");
+			SolbeRel.enable_Rnderer(placed ? "indicator_111" : "indicator_5");
 			
 			}
 		if(this.gameObject.transform.name=="seasor" && hit_5==1)

@@ -16,6 +16,7 @@ public class seasor_trigger_2 : MonoBehaviour
     bool hit_4 = false;
     int hit_5 = 0;
     int hit_6 = 1;
+    bool placed;
     int hit_7 = 0;
     int hit_8 = 0;
     /// <summary>
@@ -35,6 +36,7 @@ public class seasor_trigger_2 : MonoBehaviour
             Welmedex_Garririo.play_sound("drag");
             Welmedex_Garririo.disable_Rnderer("indicator_5");
             Welmedex_Garririo.disable_boxcollider("collider_seasor");
+            placed = true;
             Welmedex_Garririo.DestroyDrag(this.gameObject);
             Welmedex_Garririo.Set_Position("seasor", 0.11f, 1.051f, 0);
             Welmedex_Garririo.rotation("seasor", 96.5f, 0.5f);
@@ -381,7 +383,7 @@ public class seasor_trigger_2 : MonoBehaviour
         {
             if (hit_6 == 1)
             {
-                Welmedex_Garririo.enable_Rnderer("indicator_1");
+                Welmedex_Garririo.enable_Rnderer(placed ? "indicator_1" : "indicator_5");
             }
             if (hit_5 == 1)
             {

@@ -20,6 +20,7 @@ public class seasor_trigger_3 : MonoBehaviour
     /// The first path starts armed, so the circle 2 to 4 blocks can fire before any reset.
     /// </summary>
     int hit_6 = 1;
+    bool placed;
 
     /// <summary>
     /// Unity runs an IEnumerator OnTriggerEnter as a coroutine. Its waits do not block, so new
@@ -35,6 +36,7 @@ public class seasor_trigger_3 : MonoBehaviour
             Welmedex_Garririo.disable_Rnderer("indicator_5");
             // Disabling this collider stops the setup from running a second time.
             Welmedex_Garririo.disable_boxcollider("collider_seasor");
+            placed = true;
             // Drag is removed before the snap and added back after it, so the player's drag cannot
             // fight the repositioning.
             Welmedex_Garririo.DestroyDrag(this.gameObject);
@@ -318,7 +320,7 @@ public class seasor_trigger_3 : MonoBehaviour
         }
         if (transform.name == "seasor" && hit_6 == 1)
         {
-            Welmedex_Garririo.enable_Rnderer("indicator_11");
+            Welmedex_Garririo.enable_Rnderer(placed ? "indicator_11" : "indicator_5");
         }
         if (transform.name == "seasor" && hit_5 == 1)
         {
